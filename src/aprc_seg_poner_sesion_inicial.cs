@@ -24,7 +24,7 @@ namespace GeneXus.Programs {
    {
       public aprc_seg_poner_sesion_inicial( )
       {
-         context = (IGxContext)(new GxContext( )) ;
+         context = new GxContext( ) ;
          DataStoreUtil.LoadDataStores( context);
          IsMain = true;
          context.SetDefaultTheme("TemaAdminLTE");
